@@ -1,0 +1,155 @@
+using Drawing = System.Drawing;
+
+namespace DraneNex.Utilities.ColorUtilities
+{
+    /// <summary>
+    /// Mutable RGBA colour with byte channels that converts implicitly to System.Drawing.Color and
+    /// can be built from hue, saturation and lightness.
+    /// </summary>
+    public class ColorRGB
+    {
+        public byte R;
+        public byte G;
+        public byte B;
+        public byte A;
+
+        /// <summary>
+        /// A new instance is opaque white, all four channels at 255.
+        /// </summary>
+        public ColorRGB()
+        {
+            R = 255;
+            G = 255;
+            B = 255;
+            A = 255;
+        }
+
+        public ColorRGB(Drawing.Color value)
+        {
+            R = value.R;
+            G = value.G;
+            B = value.B;
+            A = value.A;
+        }
+
+        public static implicit operator Drawing.Color(ColorRGB rgb)
+        {
+            Drawing.Color c = Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
+            return c;
+        }
+
+        public static explicit operator ColorRGB(Drawing.Color c)
+        {
+            return new ColorRGB(c);
+        }
+
+        
+        // H, S and L input range = 0 ÷ 1.0
+        // R, G and B output range = 0 ÷ 255
+        public static ColorRGB FromHSL(double H,
+                                                 double S,
+                                                 double L)
+        {
+            return FromHSLA(H, S, L, 1.0);
+        }
+
+        /// <summary>
+        /// H, S, L and A are expected in 0 to 1; only A is clamped, and only from above, so
+        /// negative or out-of-range H, S or L reach Convert.ToByte and can throw OverflowException.
+        /// </summary>
+        public static ColorRGB FromHSLA(double H,
+                                                  double S,
+                                                  double L,
+                                                  double A)
+        {
+            if (A > 1.0)
+                A = 1.0;
+
+            // Init
+            double R = L;
+            double G = L;
+            double B = L;
+            // Calc
+            double var_2 = (L <= 0.5) ? (L * (1.0 + S)) : (L + S - (L * S));
+            // When L is 0, var_2 is 0, so this block is skipped and the result is black without
+            // dividing by zero.
+            if (var_2 > 0.0)
+            {
+                double var_1 = L + L - var_2;
+                // (var_2 - var_1) / var_2 multiplied by var_2 later cancels back to var_2 - var_1,
+                // so p runs linearly from 0 to var_2 - var_1 across each sector.
+                double H_TODIVIDE = (var_2 - var_1) / var_2;
+                H *= 6.0;
+                // var_h is the 60-degree sector 0..5 and var_i the fraction within it. H = 1.0
+                // gives sector 6, which matches no case and leaves R, G and B at L (grey).
+                int var_h = (int)H;
+                double var_i = H - var_h;
+                // Calc RGB
+                double p = var_2 * H_TODIVIDE * var_i;
+                double mid0 = var_1 + p;
+                double mid1 = var_2 - p;
+                switch (var_h)
+                {
+                    case 0:
+                        R = var_2;
+                        G = mid0;
+                        B = var_1;
+                        break;
+                    case 1:
+                        R = mid1;
+                        G = var_2;
+                        B = var_1;
+                        break;
+                    case 2:
+                        R = var_1;
+                        G = var_2;
+                        B = mid0;
+                        break;
+                    case 3:
+                        R = var_1;
+                        G = mid1;
+                        B = var_2;
+                        break;
+                    case 4:
+                        R = mid0;
+                        G = var_1;
+                        B = var_2;
+                        break;
+                    case 5:
+                        R = var_2; G = var_1; B = mid1;
+                        break;
+                }
+            }  // if (var_2 > 0.0)
+            // Convert.ToByte rounds to the nearest integer with ties to even and throws
+            // OverflowException outside 0 to 255.
+            return new ColorRGB { R = System.Convert.ToByte(R * 255.0),
+                                            G = System.Convert.ToByte(G * 255.0),
+                                            B = System.Convert.ToByte(B * 255.0),
+                                            A = System.Convert.ToByte(A * 255.0)
+                                           };
+        }
+
+        // HUE
+        public float H
+        {
+            // GetHue returns degrees 0 to 360, so dividing gives the same 0 to 1 range that
+            // FromHSL accepts.
+            get { return ((Drawing.Color)this).GetHue() / 360.0f; }
+        }
+
+        // SATURATION
+        public float S
+        {
+            get { return ((Drawing.Color)this).GetSaturation(); }
+        }
+
+        // LIGHTNESS
+        public float L
+        {
+            // System.Drawing calls HSL lightness "brightness"; this value is (max + min) / 2, the
+            // same L used by FromHSL.
+            get { return ((Drawing.Color)this).GetBrightness(); }
+        }
+
+}
+}

@@ -1,0 +1,17 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+
+namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.Update
+{
+  public class EmptyValidator : IOpeningCurveValidator
+  {
+    /// <summary>
+    /// Accepts any curve, even null, so no opening outline is filtered.
+    /// </summary>
+    public bool IsCurveValidForFrame(Curve c)
+    {
+      return true;
+    }
+  }
+
+}

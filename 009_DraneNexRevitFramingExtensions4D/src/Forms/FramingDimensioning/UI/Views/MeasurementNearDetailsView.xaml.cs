@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace DraneNex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+/// <summary>
+/// Interaction logic for MeasurementNearDetailsView.xaml
+/// </summary>
+public partial class MeasurementNearDetailsView : UserControl
+{
+    /// <summary>
+    /// Holds the nearest-element details panel; all logic is in its bindings.
+    /// </summary>
+    public MeasurementNearDetailsView()
+    {
+        InitializeComponent();
+    }
+}

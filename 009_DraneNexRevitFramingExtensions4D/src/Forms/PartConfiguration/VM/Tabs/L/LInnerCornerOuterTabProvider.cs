@@ -1,0 +1,24 @@
+using Ac.Mui;
+
+namespace DraneNex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    public class LInnerCornerOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public LInnerCornerOuterTabProvider()
+        {
+            // Shared by every L corner tab and the T tab, so it is a category, not a unique key.
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionInnerOuterSheating");
+            BaseImagePath = "pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Inner-Corner-Outer-Sheating\\";
+            BaseImageName = "LConnectionTree_Tab4";
+            // Called after the image path and name are assigned.
+            SetDefaultImages();
+        }
+
+        public bool IsModification { get; set; }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

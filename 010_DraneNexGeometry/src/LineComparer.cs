@@ -1,0 +1,25 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+
+namespace DraneNex.Geometry
+{
+    public class LineComparer : IEqualityComparer<Line>
+    {
+        public bool Equals(Line x, Line y)
+            => LineUtils.AreLinesEqual(x, y);
+
+        public int GetHashCode(Line obj)
+        {
+            try
+            {
+                // Hash is built from the ordered start and end point text, so a reversed line may
+                // hash differently from its twin.
+                return (CurveUtils.GetEndPoint(obj, LineEnd.Start).ToString() + CurveUtils.GetEndPoint(obj, LineEnd.End).ToString()).GetHashCode();
+            }
+            catch { }
+
+            // Falls back to the object's own hash when the end points cannot be read.
+            return obj.GetHashCode();
+        }
+    }
+}
