@@ -12,9 +12,9 @@ namespace DraneNex.Geometry
         {
             try
             {
-                // Hash is built from the ordered start and end point text, so a reversed line may
-                // hash differently from its twin.
-                return (CurveUtils.GetEndPoint(obj, LineEnd.Start).ToString() + CurveUtils.GetEndPoint(obj, LineEnd.End).ToString()).GetHashCode();
+                // XOR of the two end point hashes does not depend on the order, so a reversed line
+                // hashes like its twin.
+                return CurveUtils.GetEndPoint(obj, LineEnd.Start).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, LineEnd.End).ToString().GetHashCode();
             }
             catch { }
 

@@ -28,8 +28,8 @@ namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
                     Format = BarcodeFormat.CODE_128,
                     Options = new Code128EncodingOptions
                     {
-                        Height = 200,
-                        Width = 600,
+                        Height = _h,
+                        Width = _w,
                         Margin = 0,
                         PureBarcode = true
                     }

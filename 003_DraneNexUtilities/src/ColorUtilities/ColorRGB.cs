@@ -81,9 +81,9 @@ namespace DraneNex.Utilities.ColorUtilities
                 double H_TODIVIDE = (var_2 - var_1) / var_2;
                 H *= 6.0;
                 // var_h is the 60-degree sector 0..5 and var_i the fraction within it. H = 1.0
-                // gives sector 6, which matches no case and leaves R, G and B at L (grey).
-                int var_h = (int)H;
-                double var_i = H - var_h;
+                // gives sector 6, which wraps to sector 0: hue 1.0 is hue 0 (red).
+                int var_h = (int)H % 6;
+                double var_i = H - (int)H;
                 // Calc RGB
                 double p = var_2 * H_TODIVIDE * var_i;
                 double mid0 = var_1 + p;

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 
 namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.Update
 {

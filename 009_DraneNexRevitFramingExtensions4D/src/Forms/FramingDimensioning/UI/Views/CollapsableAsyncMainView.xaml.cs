@@ -122,9 +122,9 @@ public partial class CollapsableAsyncMainView : Window
 
     private void btnCollapseClick(object sender, RoutedEventArgs e)
     {
-        // Exact comparison: a width only near the collapsed value counts as expanded, so clicking
-        // collapses it.
-        if (Width == _widthCollapsed)
+        // Same tolerance as IsCollapsed: a width only near the collapsed value, such as 59.4,
+        // still counts as collapsed, so clicking expands it.
+        if (IsCollapsed())
         {
             Width = _widthOnStart;
             ((XamlImage)((Button)sender).Content).SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");

@@ -1,0 +1,8 @@
+using DraneNex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace DraneNex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class ConfigurationSelectionMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}

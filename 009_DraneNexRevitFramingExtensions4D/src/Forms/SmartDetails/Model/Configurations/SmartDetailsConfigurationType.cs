@@ -1,0 +1,7 @@
+namespace DraneNex.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations
+{
+    public enum SmartDetailsConfigurationType
+    {
+        Details
+    }
+}
