@@ -1,6 +1,6 @@
 namespace DraneNex.Repository.Data.Factory.Interfaces
 {
-    public interface IFactory<out T>
+    public interface IFactory<T>
     {
         T Construct();
     }
