@@ -168,7 +168,7 @@ namespace DraneNex.Tests
             Assert.Equal(new Dictionary<string, string> { ["Other"] = "kept", ["T4B Lib"] = "new" },
                 host.GetLibraryPaths());
 
-            ApplicationData.RemoveFromLibraryPath(application, "Lib");
+            ApplicationData.RemoveLibraryPath(application, "Lib", "new");
             Assert.Equal(new Dictionary<string, string> { ["Other"] = "kept" }, host.GetLibraryPaths());
         }
     }

@@ -814,8 +814,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
         {
-           
-
+            RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>
