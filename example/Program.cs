@@ -45,9 +45,15 @@ namespace DraneNex.Example
             Console.WriteLine("Host filter allows the wall: " + filter.AllowElement(wall));
             Console.WriteLine("Host filter allows the generic model: " + filter.AllowElement(model));
 
-            new QrImageGenerator(200, 200).GenerateQrCode(text).Save("qr.png", ImageFormat.Png);
-            new BarcodeImageGenerator(600, 200).GenerateBarcode(text).Save("barcode.png", ImageFormat.Png);
-            Console.WriteLine("Wrote qr.png and barcode.png for \"" + text + "\"");
+            // The generators return null for text they can't encode.
+            var qr = new QrImageGenerator(200, 200).GenerateQrCode(text);
+            var barcode = new BarcodeImageGenerator(600, 200).GenerateBarcode(text);
+            qr?.Save("qr.png", ImageFormat.Png);
+            barcode?.Save("barcode.png", ImageFormat.Png);
+            if (qr == null) Console.WriteLine("No QR code for \"" + text + "\"");
+            if (barcode == null) Console.WriteLine("No barcode for \"" + text + "\"");
+            string written = string.Join(" and ", new[] { qr != null ? "qr.png" : null, barcode != null ? "barcode.png" : null }.Where(file => file != null));
+            if (written.Length > 0) Console.WriteLine("Wrote " + written + " for \"" + text + "\"");
 
             // A protected tool: the licence check refuses, so the notice appears and the tool does
             // not run. The notice is closed after a few seconds, as a user would.
