@@ -235,9 +235,8 @@ namespace DraneNex.Utilities.AppDomainUtils
             try
             {
                 string url = GetHelpUrl();
-                // GetHelpUrl defaults to "", which is not null, so OpenLink can be called with an
-                // empty string.
-                if (url != null)
+                // GetHelpUrl defaults to "", so an empty URL means no help link was stored.
+                if (!string.IsNullOrEmpty(url))
                 {
                     HttpLinkLauncher.OpenLink(url);
                 }

@@ -95,7 +95,6 @@ namespace DraneNex.Revit.FramingExtensions4D.Forms
             // This hooks the VisibilityMainElement's own handler, not this view model's
             // SettingsChangeed, so visibility changes do not trigger a tab image refresh here.
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // This subscribes only the items present at construction time. Priorities added later
             // do not trigger a refresh.

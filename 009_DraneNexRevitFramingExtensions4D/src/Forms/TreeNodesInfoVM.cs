@@ -72,19 +72,15 @@ namespace DraneNex.Revit.FramingExtensions4D.Forms
             if (mt == StructuralMaterialType.Steel)
             {
                 // Steel hosts switch both nogging nodes to the bridging icon and preview, but for
-                // floors and roofs the block at line 76 replaces these icons again, so the
-                // bridging icons stay only on walls.
+                // floors and roofs the block below replaces these icons again, so the bridging
+                // icons stay only on walls.
                 _nogging.ResourceImage = @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Bridging.png";
                 _nogging.TAG = "Nogging";
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Bridging.png";
                 _nogging2.TAG = "Nogging";
-
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // This runs for every material and host, outside the steel block. On floors it
-            // replaces the "Floor"-prefixed preview that GetFloorInfo built with plain "Bridging",
-            // and on roofs it replaces the "Roof"-prefixed one.
-            _nogging2.PreviewResourceImage = "Bridging";
 
             // The folder name comes from the enum name. For example, RoofFrame gives
             // "Tree\RoofFrame\Noging.png" and "Tree\RoofFrame\ContinuousNoging.png". Each
@@ -107,7 +103,7 @@ namespace DraneNex.Revit.FramingExtensions4D.Forms
         /// </summary>
         TreeNodeInfoVM _commonSettings = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionCommonSettings", ""), @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "CommonSettings", "WallFrame");
         TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "WallFraming", "OpeningFrame");
-        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "OpeningFrame");
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Door_Framing.png", "DoorFraming", "DoorFraming");
         TreeNodeInfoVM _openingFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionOpeningFraming", ""), @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Opening_Framing.png", "OpeningFraming", "OpeningFrame");
         TreeNodeInfoVM _lConnection = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionLConnection", ""), @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\L_Connections.png", "LConnection", "OpeningFrame");

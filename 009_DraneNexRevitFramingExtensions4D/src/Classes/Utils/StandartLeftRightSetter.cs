@@ -45,9 +45,9 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.Utils
         {
             if (!setLeftRightInPerpendicularJoins) return;
 
-            // The test is inverted from the method above: a pitch that is not a right angle on the
-            // next segment flags the current right end, otherwise a T-connection end.
-            if (!MitterByParameters.IsAngle90(
+            // Mirrors the method above: the next segment's pitch decides how the current one is
+            // marked: a right angle flags its right end, any other pitch flags a T-connection end.
+            if (MitterByParameters.IsAngle90(
                 next.GetRealPitch(_rotateBySlope, _bottomToTopDirection),
                 _bottom))
             {

@@ -32,7 +32,7 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
             // Any exception from the Revit calls or the logger is swallowed, and the method
-            // returns true.
+            // returns false.
             try
             {
                 // The prefix alone is enough to go on. A null view, or a blank prefix and name,
@@ -103,7 +103,9 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop
                 }
             }
             catch
-            { }
+            {
+                return false;
+            }
 
             return true;
         }

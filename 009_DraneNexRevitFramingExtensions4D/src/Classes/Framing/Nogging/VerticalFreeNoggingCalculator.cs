@@ -63,10 +63,18 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.Nogging
                         var fetchSettings = config.Settings;
                         // Forces built-in-place openings to be taken into account when fetching
                         // lines. This writes to the frame's stored settings object, not a copy, so
-                        // the change stays on those settings after the call.
+                        // the user's value is put back after the call.
+                        var dontTakeBuildInPlace = fetchSettings.OpeningSettings.DontTakeBuildInPlace;
                         fetchSettings.OpeningSettings.DontTakeBuildInPlace = false;
-                        res = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document,
-                            null, fetchSettings, true);
+                        try
+                        {
+                            res = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document,
+                                null, fetchSettings, true);
+                        }
+                        finally
+                        {
+                            fetchSettings.OpeningSettings.DontTakeBuildInPlace = dontTakeBuildInPlace;
+                        }
                     }
                 }
             }

@@ -98,15 +98,18 @@ public partial class CollapsableAsyncMainView : Window
     }
 
     /// <summary>
-    /// May be called before the template is applied; the button is then null, so only the width
-    /// changes and the flag keeps the collapse pending until the first resize.
+    /// May be called before the window is laid out; the width then stays until the first resize
+    /// has stored the expanded width, and the flag keeps the collapse pending until then.
     /// </summary>
     public void SetStartAsCollapsed()
     {
         _startCollapsed = true;
 
         var btn = (Button)GetTemplateChild("btnCollapse");
-        Width = _widthCollapsed;
+        if (_widthOnStart != 0)
+        {
+            Width = _widthCollapsed;
+        }
 
         if (btn is not null)
         {
