@@ -8,17 +8,16 @@ namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
 {
     public class BarcodeImageGenerator
     {
-        private int _w = 600;
-        private int _h = 200;
-        public BarcodeImageGenerator(int w, int h)
+        private int _width = 600;
+        private int _height = 200;
+        public BarcodeImageGenerator(int width, int height)
         {
-            _w = w;
-            _h = h;
+            _width = width;
+            _height = height;
         }
 
         public Bitmap GenerateBarcode(string codedMessage)
         {
-            var barcodeBitmap = (Bitmap)null;
             try
             {
                 // PureBarcode drops the text caption and Margin 0 leaves no quiet zone, so the
@@ -28,8 +27,8 @@ namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
                     Format = BarcodeFormat.CODE_128,
                     Options = new Code128EncodingOptions
                     {
-                        Height = _h,
-                        Width = _w,
+                        Height = _height,
+                        Width = _width,
                         Margin = 0,
                         PureBarcode = true
                     }
@@ -41,7 +40,7 @@ namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
             catch { }
 
             // Returns null whenever the writer throws, so callers must handle a missing picture.
-            return barcodeBitmap;
+            return null;
         }
 
 

@@ -9,29 +9,28 @@ using ZXing.QrCode.Internal;
 namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
 {
     /// <summary>
-    /// 生成Qr码
+    /// Generates QR code pictures.
     /// </summary>
     public class QrImageGenerator
     {
-        private int _w = 200;
-        private int _h = 200;
+        private int _width = 200;
+        private int _height = 200;
 
         /// <summary>
-        /// 构造函数，指定生成图片的宽度和高度
+        /// Sets the width and height of the generated picture.
         /// </summary>
-        public QrImageGenerator(int w, int h)
+        public QrImageGenerator(int width, int height)
         {
-            _w = w;
-            _h = h;
+            _width = width;
+            _height = height;
         }
 
         /// <summary>
-        /// 生成Qr码图片
+        /// Generates the QR code picture.
         /// </summary>
-        /// <param name="codedMessage">Qr码内容</param>
+        /// <param name="codedMessage">The text the QR code holds.</param>
         public Bitmap GenerateQrCode(string codedMessage)
         {
-            Bitmap barCode = null;
             // Any failure while encoding or drawing is swallowed, so callers get null and must
             // check for it.
             try
@@ -42,8 +41,8 @@ namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
                     Options = new QrCodeEncodingOptions
                     {
                         Margin = 0,
-                        Height = _h,
-                        Width = _w,
+                        Height = _height,
+                        Width = _width,
                         ErrorCorrection = ErrorCorrectionLevel.H
                     }
                 };
@@ -54,9 +53,8 @@ namespace DraneNex.Revit.SortMark.BuisnessLogic.QrBarcode
             catch (Exception)
             {
             }
-            // Reached only after an exception, and barCode is never assigned, so this returns
-            // null.
-            return barCode;
+            // Reached only after an exception.
+            return null;
         }
     }
 }
