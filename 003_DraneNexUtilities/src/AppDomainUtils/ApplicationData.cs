@@ -78,14 +78,14 @@ namespace DraneNex.Utilities.AppDomainUtils
             string subproduct = toolName;
             string full = Path.Combine(product, subproduct);
 
-            string reultFolder = Path.Combine(roaming, full);
+            string resultFolder = Path.Combine(roaming, full);
 
-            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(reultFolder))
+            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(resultFolder))
             {
-                InputOutputUtilities.CreateDirectory(reultFolder);
+                InputOutputUtilities.CreateDirectory(resultFolder);
             }
 
-            return reultFolder;
+            return resultFolder;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace DraneNex.Utilities.AppDomainUtils
                 // '\' as the separator, so a folder written with '/' becomes a single segment.
                 string[] Folders = path0.Split('\\');
                 string path1 = commonPath;
-                for (int i = 0; i < System.Linq.Enumerable.Count(Folders); i++)
+                for (int i = 0; i < Folders.Length; i++)
                 {
                     path1 = System.IO.Path.Combine(path1, Folders[i]);
                     if (!System.IO.Directory.Exists(path1))
@@ -432,8 +432,7 @@ namespace DraneNex.Utilities.AppDomainUtils
             {
                 string[] Folders = Folder.Split('\\');
                 string path = roamingPath;
-                int length = System.Linq.Enumerable.Count(Folders);
-                for (int i = 0; i < length; i++)
+                for (int i = 0; i < Folders.Length; i++)
                 {
                     path = path + "\\" + Folders[i];
                     if (!Directory.Exists(path))
@@ -462,8 +461,7 @@ namespace DraneNex.Utilities.AppDomainUtils
             string full = GetFileName(sFileName, false);
             if (System.IO.File.Exists(full))
             {
-                object oObjectRead = Serializer.DeserializeXml(oSerializationClass, full);
-                return oObjectRead;
+                return Serializer.DeserializeXml(oSerializationClass, full);
             }
             else
             {
@@ -479,8 +477,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
             if (System.IO.File.Exists(full))
             {
-                object oObjectRead = Serializer.DeserializeXml(oSerializationClass, full);
-                return oObjectRead;
+                return Serializer.DeserializeXml(oSerializationClass, full);
             }
             return null;
         }
@@ -488,8 +485,7 @@ namespace DraneNex.Utilities.AppDomainUtils
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
         {
             string Folder = Path.Combine(productFolder, subProductFolder);
-            string full = GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Folder), sFileName, FileExistsAction.None);
-            return full;
+            return GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Folder), sFileName, FileExistsAction.None);
         }
 
 
@@ -547,9 +543,9 @@ namespace DraneNex.Utilities.AppDomainUtils
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
             string roaming = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string s1 = Properties.Resources.ApplicationData_ProductE58;
-            string s2 = Properties.Resources.ApplicationData_SubProductE58;
-            string front = Path.Combine(s1, s2);
+            string productE58 = Properties.Resources.ApplicationData_ProductE58;
+            string subproductE58 = Properties.Resources.ApplicationData_SubProductE58;
+            string front = Path.Combine(productE58, subproductE58);
             string full = Path.Combine(roaming, front);
             string full_TestFile = full + "\\test_Permissions.txt";
 
@@ -646,8 +642,7 @@ namespace DraneNex.Utilities.AppDomainUtils
                 string full = GetFileName(sFileName, false);
                 if (System.IO.File.Exists(full))
                 {
-                    object oObjectRead = Serializer.DeserializeXml(oSerializationClass, full);
-                    return oObjectRead;
+                    return Serializer.DeserializeXml(oSerializationClass, full);
                 }
                 else
                 {
@@ -665,8 +660,7 @@ namespace DraneNex.Utilities.AppDomainUtils
         {
             if (System.IO.File.Exists(fullPath))
             {
-                object oObjectRead = Serializer.DeserializeXml(oSerializationClass, fullPath, useCanDeserializeToCheck: useCanDeserializeToCheck);
-                return oObjectRead;
+                return Serializer.DeserializeXml(oSerializationClass, fullPath, useCanDeserializeToCheck: useCanDeserializeToCheck);
             }
             else
             {
@@ -676,8 +670,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string full = GetFileName(sFileName, false);
-            return full;
+            return GetFileName(sFileName, false);
         }
 
         #endregion
@@ -826,7 +819,7 @@ namespace DraneNex.Utilities.AppDomainUtils
             try
             {
                 System.Collections.Generic.IDictionary<string, string> paths = application.ControlledApplication.GetLibraryPaths();
-                string displayName1 = "T4B " + displayName;
+                string t4bDisplayName = "T4B " + displayName;
                 bool removed = false;
 
                 if (paths.ContainsKey(displayName))
@@ -835,16 +828,16 @@ namespace DraneNex.Utilities.AppDomainUtils
                     removed = true;
                 }
 
-                if (paths.ContainsKey(displayName1))
+                if (paths.ContainsKey(t4bDisplayName))
                 {
-                    paths.Remove(displayName1);
+                    paths.Remove(t4bDisplayName);
                     removed = true;
                 }
 
-                string displayName2 = "T4R " + displayName;
-                if (paths.ContainsKey(displayName2))
+                string t4rDisplayName = "T4R " + displayName;
+                if (paths.ContainsKey(t4rDisplayName))
                 {
-                    paths.Remove(displayName2);
+                    paths.Remove(t4rDisplayName);
                     removed = true;
                 }
 

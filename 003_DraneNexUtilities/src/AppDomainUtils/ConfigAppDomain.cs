@@ -20,7 +20,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.LibraryPathFull", "");
         }
 
         [System.Obsolete("use SetComponentLibaryPathDomain")]
@@ -38,7 +38,7 @@ namespace DraneNex.Utilities.AppDomainUtils
         [System.Obsolete("use GetComponentLibaryPathDomain")]
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -56,7 +56,7 @@ namespace DraneNex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("DraneNex.Domain.LibraryPath", "").ToString();
+                return GetValue("DraneNex.Domain.LibraryPath", "");
             }
             catch
             {
@@ -68,7 +68,7 @@ namespace DraneNex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -94,7 +94,7 @@ namespace DraneNex.Utilities.AppDomainUtils
         /// A slot that was never set (null) returns the default. Any other stored object is
         /// returned through ToString().
         /// </summary>
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             try
             {
@@ -103,11 +103,11 @@ namespace DraneNex.Utilities.AppDomainUtils
                 {
                     return obj.ToString();
                 }
-                return defaulValue;
+                return defaultValue;
             }
             catch (Exception)
             {
-                return defaulValue;
+                return defaultValue;
             }
         }
 
@@ -191,7 +191,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -201,12 +201,12 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -217,7 +217,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -227,7 +227,7 @@ namespace DraneNex.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE58.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE58.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

@@ -34,8 +34,7 @@ namespace DraneNex.Utilities.ColorUtilities
 
         public static implicit operator Drawing.Color(ColorRGB rgb)
         {
-            Drawing.Color c = Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-            return c;
+            return Drawing.Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Drawing.Color c)
@@ -70,56 +69,56 @@ namespace DraneNex.Utilities.ColorUtilities
             double G = L;
             double B = L;
             // Calc
-            double var_2 = (L <= 0.5) ? (L * (1.0 + S)) : (L + S - (L * S));
-            // When L is 0, var_2 is 0, so this block is skipped and the result is black without
+            double max = (L <= 0.5) ? (L * (1.0 + S)) : (L + S - (L * S));
+            // When L is 0, max is 0, so this block is skipped and the result is black without
             // dividing by zero.
-            if (var_2 > 0.0)
+            if (max > 0.0)
             {
-                double var_1 = L + L - var_2;
-                // (var_2 - var_1) / var_2 multiplied by var_2 later cancels back to var_2 - var_1,
-                // so p runs linearly from 0 to var_2 - var_1 across each sector.
-                double H_TODIVIDE = (var_2 - var_1) / var_2;
+                double min = L + L - max;
+                // (max - min) / max multiplied by max later cancels back to max - min, so p runs
+                // linearly from 0 to max - min across each sector.
+                double spanRatio = (max - min) / max;
                 H *= 6.0;
-                // var_h is the 60-degree sector 0..5 and var_i the fraction within it. H = 1.0
-                // gives sector 6, which wraps to sector 0: hue 1.0 is hue 0 (red).
-                int var_h = (int)H % 6;
-                double var_i = H - (int)H;
+                // sector is the 60-degree sector 0..5 and sectorFraction the fraction within it.
+                // H = 1.0 gives sector 6, which wraps to sector 0: hue 1.0 is hue 0 (red).
+                int sector = (int)H % 6;
+                double sectorFraction = H - (int)H;
                 // Calc RGB
-                double p = var_2 * H_TODIVIDE * var_i;
-                double mid0 = var_1 + p;
-                double mid1 = var_2 - p;
-                switch (var_h)
+                double p = max * spanRatio * sectorFraction;
+                double mid0 = min + p;
+                double mid1 = max - p;
+                switch (sector)
                 {
                     case 0:
-                        R = var_2;
+                        R = max;
                         G = mid0;
-                        B = var_1;
+                        B = min;
                         break;
                     case 1:
                         R = mid1;
-                        G = var_2;
-                        B = var_1;
+                        G = max;
+                        B = min;
                         break;
                     case 2:
-                        R = var_1;
-                        G = var_2;
+                        R = min;
+                        G = max;
                         B = mid0;
                         break;
                     case 3:
-                        R = var_1;
+                        R = min;
                         G = mid1;
-                        B = var_2;
+                        B = max;
                         break;
                     case 4:
                         R = mid0;
-                        G = var_1;
-                        B = var_2;
+                        G = min;
+                        B = max;
                         break;
                     case 5:
-                        R = var_2; G = var_1; B = mid1;
+                        R = max; G = min; B = mid1;
                         break;
                 }
-            }  // if (var_2 > 0.0)
+            }  // if (max > 0.0)
             // Convert.ToByte rounds to the nearest integer with ties to even and throws
             // OverflowException outside 0 to 255.
             return new ColorRGB { R = System.Convert.ToByte(R * 255.0),
