@@ -34,7 +34,7 @@ namespace DraneNex.Example
 
             // A family type swap whose transaction raised "cannot make type".
             var failure = new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB);
-            var failures = new FailuresAccessor("Change type", new List<FailureMessageAccessor> { failure },
+            var failures = new FailuresAccessor(new List<FailureMessageAccessor> { failure },
                 new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>>());
             Console.WriteLine("Failures preprocessor: " + new CantReplaceWarningSwallower().PreprocessFailures(failures));
 

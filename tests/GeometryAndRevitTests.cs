@@ -39,7 +39,7 @@ namespace DraneNex.Tests
         private static FailureProcessingResult Preprocess(FailureDefinitionId failure, params FailureResolutionType[] attempted)
         {
             var message = new FailureMessageAccessor(failure);
-            var accessor = new FailuresAccessor("Change type", new List<FailureMessageAccessor> { message },
+            var accessor = new FailuresAccessor(new List<FailureMessageAccessor> { message },
                 new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>> { [message] = attempted });
             return new CantReplaceWarningSwallower().PreprocessFailures(accessor);
         }

@@ -81,15 +81,12 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _failureMessages;
         private readonly IDictionary<FailureMessageAccessor, IList<FailureResolutionType>> _attemptedResolutionTypes;
 
-        public FailuresAccessor(string transactionName,
-            IList<FailureMessageAccessor> failureMessages,
+        public FailuresAccessor(IList<FailureMessageAccessor> failureMessages,
             IDictionary<FailureMessageAccessor, IList<FailureResolutionType>> attemptedResolutionTypes)
         {
-            _transactionName = transactionName;
             _failureMessages = failureMessages;
             _attemptedResolutionTypes = attemptedResolutionTypes;
         }
@@ -97,11 +94,6 @@ namespace Autodesk.Revit.DB
         public IList<FailureMessageAccessor> GetFailureMessages()
         {
             return _failureMessages;
-        }
-
-        public string GetTransactionName()
-        {
-            return _transactionName;
         }
 
         /// <summary>

@@ -13,35 +13,24 @@ namespace DraneNex.Revit.Extentions.Forms
         public FailureProcessingResult PreprocessFailures(
                                         FailuresAccessor failuresAccessor)
         {
-            var failMessagestoDelete = 
-                new System.Collections.Generic.List<FailureResolutionType>();
-
-            var fma =
-                new System.Collections.Generic.List<FailureMessageAccessor>();
-
-            var fmas =
+            var failureMessages =
                 failuresAccessor.GetFailureMessages();
 
-            var transName = failuresAccessor.GetTransactionName();
-
-            foreach (FailureMessageAccessor fa in fmas)
+            foreach (FailureMessageAccessor failureMessage in failureMessages)
             {
                 // If there is a problem with resolution - transaction will be rolled back
-                var typeCount = failuresAccessor.GetAttemptedResolutionTypes(fa);
+                var attemptedResolutionTypes = failuresAccessor.GetAttemptedResolutionTypes(failureMessage);
 
                 // Three or more attempted resolution types means Revit's own fixes keep failing,
                 // so the user is told before the rollback.
-                if (typeCount.Count >= 3) // if regular way doesn't work
+                if (attemptedResolutionTypes.Count >= 3) // if regular way doesn't work
                 {
                     TaskDialog.Show("Error", "Cannot resolve failures - transaction will be rolled back.");
 
                     return FailureProcessingResult.ProceedWithRollBack;
                 }
                 // Cannot-make-type rolls back quietly, with no dialog.
-                var cant = BuiltInFailures.FamilyFailures.CannotMakeTypeCB;
-                
-                // cannot make type
-                if (fa.GetFailureDefinitionId() == cant)
+                if (failureMessage.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
                     return FailureProcessingResult.ProceedWithRollBack;
             }
 
