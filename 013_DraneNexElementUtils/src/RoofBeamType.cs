@@ -10,12 +10,12 @@ namespace DraneNex.ElementUtils
     public enum RoofBeamType
     {
         Undefined = 0,
-        Rafter = 1,                      //Стропило
-        Hip = Rafter << 1,               //Диагональное стропило
-        Valley = Hip << 1,               //Ендовое стропило
-        Ridge = Valley << 1,             //Коньковое
-        Trimer = Ridge << 1,             //Тример. балка
-        Girder = Trimer << 1,            //Прогон
-        Sleeper = Girder << 1            //Подкос
+        Rafter = 1,                      //Rafter
+        Hip = Rafter << 1,               //Hip (diagonal) rafter
+        Valley = Hip << 1,               //Valley rafter
+        Ridge = Valley << 1,             //Ridge beam
+        Trimer = Ridge << 1,             //Trimmer beam
+        Girder = Trimer << 1,            //Purlin
+        Sleeper = Girder << 1            //Strut
     }
 }
