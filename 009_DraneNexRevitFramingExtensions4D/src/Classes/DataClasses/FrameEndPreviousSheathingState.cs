@@ -32,7 +32,7 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.DataClasses
 		}
 
 		/// <summary>
-		/// Расстояние от торца (грани) стены со стороны стыка до учтенной обшивки
+		/// Distance from the wall's end (face) on the joint side to the counted sheathing
 		/// </summary>
 		public double GetDistanceFromWallEndToSheetEnd()
 		{
@@ -41,17 +41,17 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.DataClasses
 			var distanceToTheEndOfTheCore =
 				Offset.Value + DistanceFromWallEndToSideOfCore + ConnectedCoreWidth.Value;
 
-			var distanceFromTheBoardEndToTheCoreCoreOtherSide = SheathingOffset.Value;
+			var distanceFromTheBoardEndToTheCoreOtherSide = SheathingOffset.Value;
 
 			// When false, the core distance cancels out and the result is just SheathingOffset;
 			// for example offset 0.1, distance 0.2, core 0.5 and sheathing 0.3 give 0.3, or 1.1
 			// when true.
 			if (!IsSheathingOffsetMeasurableFormConnectedCoreOtherSide)
 			{
-				distanceFromTheBoardEndToTheCoreCoreOtherSide -= distanceToTheEndOfTheCore;
+				distanceFromTheBoardEndToTheCoreOtherSide -= distanceToTheEndOfTheCore;
 			}
 
-			return distanceToTheEndOfTheCore + distanceFromTheBoardEndToTheCoreCoreOtherSide;
+			return distanceToTheEndOfTheCore + distanceFromTheBoardEndToTheCoreOtherSide;
 		}
 	}
 }

@@ -13,22 +13,21 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop
     #endregion Using Directives
 
     /// <summary>
-    /// 格式化项
+    /// Names the views of an assembly.
     /// </summary>
     public class ViewConfigItem
     {
         #region Public Methods
 
         /// <summary>
-        /// 设置指定的视图名称，如果指定名称设置了失败，可以尝试自动设置替代后缀.
         /// Sets view name, and if could not set the passed name tries to set another one.
         /// </summary>
-        /// <param name="view">视图 - View for setting name</param>
-        /// <param name="name">名称 - Name for setting to the view.</param>
-        /// <param name="viewNamePrefix">前缀 - Prefix of the name</param>
-        /// <param name="tryToSetOtherNameIfFailedToSetPassedOne">尝试替代名称 - Tries numbered names if the passed one could not be set.</param>
-        /// <param name="addErrorsToLog">记录错误 - Adds an error to the log if the passed name was not set.</param>
-        /// <returns>设置是否出现错误 - The true if name setting was OK, false if there were errors during the setting name operation.</returns>
+        /// <param name="view">View for setting name</param>
+        /// <param name="name">Name for setting to the view.</param>
+        /// <param name="viewNamePrefix">Prefix of the name</param>
+        /// <param name="tryToSetOtherNameIfFailedToSetPassedOne">Tries numbered names if the passed one could not be set.</param>
+        /// <param name="addErrorsToLog">Adds an error to the log if the passed name was not set.</param>
+        /// <returns>The true if name setting was OK, false if there were errors during the setting name operation.</returns>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
             // Any exception from the Revit calls or the logger is swallowed, and the method

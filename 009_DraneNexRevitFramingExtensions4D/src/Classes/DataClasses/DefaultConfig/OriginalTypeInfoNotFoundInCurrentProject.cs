@@ -33,7 +33,8 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
             TypeUID = commonTypeInfo.TypeUID;
             Width = commonTypeInfo.Width;
             Depth = commonTypeInfo.Depth;
-        }        public OriginalTypeInfoNotFoundInCurrentProject(string typeFamilyName, string typeName, string typeUid,double width,double depth)
+        }
+        public OriginalTypeInfoNotFoundInCurrentProject(string typeFamilyName, string typeName, string typeUid,double width,double depth)
         {
             _typeFamilyName = typeFamilyName;
             TypeName = typeName;

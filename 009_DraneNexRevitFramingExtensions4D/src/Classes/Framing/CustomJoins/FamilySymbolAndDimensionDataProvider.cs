@@ -6,18 +6,18 @@ using DraneNex.Utilities;
 namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
 {
     /// <summary>
-    /// Механизм, определения какие данные о семейтсве(типоразмере) и его глубине использовать для создания экземпляра линейного семейства
-    /// Данные включают в себя :
-    ///         1: Поиск или создание типоразмера определенного типа который должен будет создан, будь то Brace или LongVerticalMember
-    ///         2: Использование высоты =  ширине слоя идущего с паттерном (например Core Layer width), за исключением случая свеса вертикального элемента и Rotated=90 элемент изымается по высоте = толщине стены
+    /// Decides which family (type) data and which depth to use when creating an instance of a linear family.
+    /// The data include:
+    ///         1: Finding or creating the type of the kind that is to be created, be it Brace or LongVerticalMember
+    ///         2: Using height = the width of the layer that goes with the pattern (for example Core Layer width), except for an overhanging vertical member and Rotated=90, where the member takes height = wall thickness
     /// </summary>
     public class FamilySymbolAndDimensionDataProvider : IFamilySymbolAndDimensionDataProvider
     {
         /// <summary>
-        /// Возвращает данные о семействе, схлопывающемся в BraceGroup. 
-        ///  Данные включают в себя :
-        ///         1) Поиск и создание типоразмера определенного типа который должен будет создан, будь то Brace или LongVerticalMember
-        ///         2) Использование высоты =  ширине слоя идущего с паттерном (например CoreLayerWidth), за исключением случая свеса вертикального элемента и Rotated=90 элемент изымается по высоте = толщине стены
+        /// Returns the data of the family that collapses into the BraceGroup.
+        ///  The data include:
+        ///         1) Finding and creating the type of the kind that is to be created, be it Brace or LongVerticalMember
+        ///         2) Using height = the width of the layer that goes with the pattern (for example CoreLayerWidth), except for an overhanging vertical member and Rotated=90, where the member takes height = wall thickness
         /// </summary>
         public FamilySymbolAndDimensionData GetCustomItemSymbol(CustomJoinItemWithType groupItem, Document doc, double coreLayerWidth, double connectingLayerWidth)
         {
@@ -27,13 +27,13 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
             var isForceRotateBrace =
                 groupItem.JoinItemDefinition.Rotate90
                 && groupItem.JoinItemDefinition.RotatedPosition == JoinItemRotatedPositionType.AutomaticDepthByJoining
-                && !DoubleUtilities.IsDoublesEqual(connectingLayerWidth, 0); //Если этот элемент повернут и его глубину расчитывают автоматически присоединеннего объекта
+                && !DoubleUtilities.IsDoublesEqual(connectingLayerWidth, 0); //If this member is rotated and its depth is calculated automatically from the joined object
 
             FamilySymbolAndDimensionData typeResult;
 
             if (isForceRotateBrace)
                 {
-                    //Меняем глубину для наиболее корректного вывода размеров
+                    //Change the depth so that the dimensions come out most correctly
                     var oldFlag = groupItem.TypeDefinition.IsDepthDefinedByExternalSources;
                     // The flag is forced on only for this lookup, so the symbol is picked with the
                     // depth treated as coming from outside.
@@ -45,7 +45,7 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
 
                     // Putting the old value back keeps later uses of this type definition seeing
                     // its own setting.
-                    groupItem.TypeDefinition.IsDepthDefinedByExternalSources = oldFlag; //Восстановление
+                    groupItem.TypeDefinition.IsDepthDefinedByExternalSources = oldFlag; //Restore
                 }
                 else
                 {

@@ -15,7 +15,7 @@ using DraneNex.Revit.FramingExtensions4D.Classes.Framing.Nogging.MaterialForNogg
 namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.Nogging
 {
     /// <summary>
-    ///     Калькулятор для создания несущих обвязок (по-новому)
+    ///     Calculator that creates load-bearing noggings (the new way)
     /// </summary>
     public class VerticalFreeNoggingCalculator
     {
@@ -25,7 +25,7 @@ namespace DraneNex.Revit.FramingExtensions4D.Classes.Framing.Nogging
 
 
         /// <summary>
-        ///     Конструктор расчета произвольных обвязок
+        ///     Constructor for calculating free noggings
         /// </summary>
         public VerticalFreeNoggingCalculator(FramingHost frameHost, TotalFrame frame)
         {

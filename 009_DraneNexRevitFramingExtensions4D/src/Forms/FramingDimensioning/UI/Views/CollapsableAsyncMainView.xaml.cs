@@ -64,13 +64,13 @@ public partial class CollapsableAsyncMainView : Window
 
     protected void OnWindowSizeChanged(object sender, SizeChangedEventArgs e)
     {
-        double width  = e.NewSize.Width;
-        double widthP = e.PreviousSize.Width;
+        double width = e.NewSize.Width;
+        double previousWidth = e.PreviousSize.Width;
 
         // Runs once, on the first resize after the initial layout, when the previous width is
         // non-zero. The width at that point is kept as the expanded width; from then on only
         // height follows content, so collapsing does not get undone by SizeToContent.
-        if (_widthOnStart == 0 && widthP != 0)
+        if (_widthOnStart == 0 && previousWidth != 0)
         {
             _widthOnStart = width;
             SizeToContent = SizeToContent.Height;
