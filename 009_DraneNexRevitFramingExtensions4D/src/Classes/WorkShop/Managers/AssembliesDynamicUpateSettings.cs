@@ -1,6 +1,6 @@
 using DraneNex.Utilities;
 
-namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop.Managers.xx
+namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop.Managers
 {
     public class AssembliesDynamicUpateSettings
     {

@@ -4,7 +4,7 @@ using DraneNex.Utilities;
 using System.IO;
 using DraneNex.Revit.FramingExtensions4D.Forms;
 
-namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop.Managers.xx
+namespace DraneNex.Revit.FramingExtensions4D.Classes.WorkShop.Managers
 {
     public class ConfigManagerBaseW
     {
