@@ -144,14 +144,14 @@ namespace DraneNex.Utilities.AppDomainUtils
 
             subproduct = ConfigAppDomain.GetValue("ApplicationData_SubProductE58_HACK", subproduct);
 
-            string path0 = System.IO.Path.Combine(product, subproduct);
-            string file0 = System.IO.Path.Combine(path0, FileName);
+            string relativeFolder = System.IO.Path.Combine(product, subproduct);
+            string relativeFile = System.IO.Path.Combine(relativeFolder, FileName);
 
-            // Combining and splitting again moves any folder part of FileName into path0, so the
-            // folder-creation loop also builds those subfolders.
-            string fileName = System.IO.Path.GetFileName(file0);
-            path0 = System.IO.Path.GetDirectoryName(file0);
-            string path = System.IO.Path.Combine(commonPath, path0);
+            // Combining and splitting again moves any folder part of FileName into relativeFolder,
+            // so the folder-creation loop also builds those subfolders.
+            string fileName = System.IO.Path.GetFileName(relativeFile);
+            relativeFolder = System.IO.Path.GetDirectoryName(relativeFile);
+            string path = System.IO.Path.Combine(commonPath, relativeFolder);
 
             string full;
 
@@ -160,14 +160,14 @@ namespace DraneNex.Utilities.AppDomainUtils
                 
                 // Folders are created one level at a time from the roaming root. This relies on
                 // '\' as the separator, so a folder written with '/' becomes a single segment.
-                string[] Folders = path0.Split('\\');
-                string path1 = commonPath;
+                string[] Folders = relativeFolder.Split('\\');
+                string currentFolder = commonPath;
                 for (int i = 0; i < Folders.Length; i++)
                 {
-                    path1 = System.IO.Path.Combine(path1, Folders[i]);
-                    if (!System.IO.Directory.Exists(path1))
+                    currentFolder = System.IO.Path.Combine(currentFolder, Folders[i]);
+                    if (!System.IO.Directory.Exists(currentFolder))
                     {
-                        System.IO.Directory.CreateDirectory(path1);
+                        System.IO.Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
