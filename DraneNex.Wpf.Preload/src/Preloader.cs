@@ -24,7 +24,7 @@ namespace DraneNex.Wpf.Preload
             //  DraneNex.Wpf.Common
             new Common.Preload();
             //  Custom integer up-down control
-            new Ac.WpfControls.IntegerUpDown();
+            new IntegerUpDown();
             //  Preload TreeListViewControl behavior
             new TextChangedBehavior();
             //  Preload tooltip help window objects
