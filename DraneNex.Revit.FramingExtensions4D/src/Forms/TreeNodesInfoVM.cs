@@ -87,9 +87,9 @@ namespace DraneNex.Revit.FramingExtensions4D.Forms
             // FrameHostType other than WallFrame needs a folder with that exact name.
             if (ft != FrameHostType.WallFrame)
             {
-                var fi = ft.ToString();
-                _nogging.ResourceImage = @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + fi + @"\Noging.png";
-                _nogging2.ResourceImage = @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + fi + @"\ContinuousNoging.png";
+                var hostFolderName = ft.ToString();
+                _nogging.ResourceImage = @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostFolderName + @"\Noging.png";
+                _nogging2.ResourceImage = @"pack://application:,,,/DraneNex.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\" + hostFolderName + @"\ContinuousNoging.png";
             }
         }
 
@@ -1122,10 +1122,10 @@ namespace DraneNex.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    var ttt = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(ttt))
+                    var studTypeName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(studTypeName))
                     {
-                        return ttt;
+                        return studTypeName;
                     }
                 }
             }
